@@ -1,0 +1,7 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Gender of the app user.
+    /// </summary>
+    public enum Gender { Unknown, Male, Female }
+}
