@@ -63,7 +63,7 @@ public class Ad : MonoBehaviour
             .Build();
     }
 
-    private void RequestInterstitial()
+    public void RequestInterstitial()
     {
         // Only one interstitial is kept at a time; a second request is ignored until the handlers
         // clear it.
@@ -89,7 +89,7 @@ public class Ad : MonoBehaviour
         }
     }
 
-    private void ShowInterstitial()
+    public void ShowInterstitial()
     {
         if (this.interstitial != null)
         {
