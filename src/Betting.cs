@@ -98,9 +98,9 @@ public void Bet()
     }
     void EnableButtons()
 	{
-				// Unlocks Button1 up to Button{NextLevel}; with NextLevel unset or 0 nothing
-				// changes.
-				for (int i = 1; i <= PlayerPrefs.GetInt("NextLevel"); i++) {
+				// Unlocks Button1 up to Button{HurdleLevel}, the level Levels stores; with
+				// HurdleLevel unset or 0 nothing changes.
+				for (int i = 1; i <= PlayerPrefs.GetInt("HurdleLevel"); i++) {
 						if (GameObject.Find ("Button" + i).GetComponent<Button> ()) {
 								GameObject.Find ("Button" + i).GetComponent<Button> ().interactable  = true;
 						}

@@ -29,7 +29,7 @@ public class MyMenu : MonoBehaviour {
 		dogAnim.SetActive (true);
 		// These strings match the modes LapSystem compares against and must keep the same
 		// spelling. Tournament opens its own panel instead of dog selection.
-		raceMode = "QuickRace";
+		LevelSelection_Scriptupdate.modeSelection = "QuickRace";
 	}
 
 	public void Tournament()
@@ -38,7 +38,7 @@ public class MyMenu : MonoBehaviour {
 		menuObjects.SetActive (false);
 		tournament.SetActive (true);
 		dogAnim.SetActive (true);
-		raceMode = "Tournament";
+		LevelSelection_Scriptupdate.modeSelection = "Tournament";
 	}
 		
 	public void HorseVsDog()
@@ -47,7 +47,7 @@ public class MyMenu : MonoBehaviour {
 		dogSelection.SetActive (true);
 		menuObjects.SetActive (false);
 		dogAnim.SetActive (true);
-		raceMode = "DogHors";
+		LevelSelection_Scriptupdate.modeSelection = "DogHors";
 	}
 	
 	public void TigerVsDog()
@@ -56,7 +56,7 @@ public class MyMenu : MonoBehaviour {
 		dogSelection.SetActive (true);
 		menuObjects.SetActive (false);
 		dogAnim.SetActive (true);
-		raceMode = "TigerDog";
+		LevelSelection_Scriptupdate.modeSelection = "TigerDog";
 	}
 
 

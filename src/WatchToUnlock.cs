@@ -608,11 +608,12 @@ public class WatchToUnlock : MonoBehaviour
         }
     }
     /// <summary>
-    /// str is not set here. The payout follows whatever str holds when the ad ends, and is 50 only
-    /// if that value is "FreeCash".
+    /// The payout follows whatever str holds when the ad ends, so str is set to "FreeCash" for the
+    /// 50-coin reward.
     /// </summary>
     public void FreeCash()///FreeCash function.
     {
+        str = "FreeCash";
         ShowAd();///Call the ShowAd function.
     }
     /// <summary>

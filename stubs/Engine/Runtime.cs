@@ -187,8 +187,6 @@ namespace UnityEngine
         /// <summary>The live objects, active or not, in the order they were made.</summary>
         public static IEnumerable<GameObject> Objects() { return objects; }
 
-        public static GameObject FindAny(string name) { return objects.FirstOrDefault(o => o.name == name); }
-
         /// <summary>Presses the OnGUI button drawn with this text in the next frame; true when one was pressed.</summary>
         public static bool PressGui(string text)
         {

@@ -10,17 +10,17 @@ namespace Heyzap
         static bool available;
         static AdDisplayListener listener;
 
-        /// <summary>A test's switch: false leaves Fetch with nothing to make available.</summary>
+        /// <summary>A test's switch: false takes the fill away, so no video is available.</summary>
         public static bool fill = true;
 
-        public static void Fetch() { available |= fill; }
+        public static void Fetch() { available = true; }
 
-        public static bool isAvailable() { return available; }
+        public static bool isAvailable() { return available && fill; }
 
         /// <summary>The listener set when the video ends is the one told.</summary>
         public static void Show()
         {
-            if (!available)
+            if (!isAvailable())
             {
                 Debug.Log("Heyzap: no video to show");
                 return;

@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A fresh start of the game in the host, as on a player's device: the game's statics as the
+/// program starts them, the given prefs, then the first scene.
+/// </summary>
+public class Session
+{
+    public readonly StringWriter Output = new StringWriter();
+    readonly Shell shell;
+
+    public Session(params string[] prefs)
+    {
+        foreach (Type type in typeof(GuiController).Assembly.GetTypes().Where(t => t.Namespace == null && !t.Name.Contains("<")))
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+            {
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            }
+            if (type.TypeInitializer != null)
+            {
+                type.TypeInitializer.Invoke(null, null);
+            }
+        }
+        UnityEngine.Random.InitState(1);
+        shell = new Shell(Output);
+        foreach (string pref in prefs)
+        {
+            PlayerPrefs.SetInt(pref.Split('=')[0], int.Parse(pref.Split('=')[1]));
+        }
+        shell.Start();
+    }
+
+    public Session Do(params string[] commands)
+    {
+        foreach (string command in commands)
+        {
+            shell.Do(command);
+        }
+        return this;
+    }
+
+    public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+
+    /// <summary>The active object of that name, else the first one.</summary>
+    public static GameObject Find(string name)
+    {
+        GameObject[] named = Engine.Objects().Where(o => o.name == name).ToArray();
+        return named.FirstOrDefault(o => o.activeInHierarchy) ?? named.FirstOrDefault();
+    }
+
+    public static string Text(string name) { return Find(name).GetComponent<Text>().text; }
+
+    /// <summary>Active, and neither scaled to zero nor moved off screen.</summary>
+    public static bool Shown(string name) { return Find(name).activeInHierarchy && Shell.Hidden(Find(name)) == null; }
+
+    public static bool Logged(string line) { return Engine.Lines.Contains(line); }
+
+    public void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
+}
