@@ -11,8 +11,8 @@ public static class Scenes
     {
         Engine.AddScene("MainMenu", MainMenuScene.Build);
         Engine.AddScene("Loading", LoadingScene);
-        Engine.AddScene("GamePlay 3", () => NotBuilt("GamePlay 3"));
-        Engine.AddScene("HurdleGamePlay", () => NotBuilt("HurdleGamePlay"));
+        Engine.AddScene("GamePlay 3", () => RaceScene.Build(false));
+        Engine.AddScene("HurdleGamePlay", () => RaceScene.Build(true));
         Engine.AddScene("Training Session", () => NotBuilt("Training Session"));
     }
 

@@ -164,12 +164,13 @@ public class LevelSelection_Scriptupdate : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Bet mode sets no nextLevel or modeSelection, so both keep the values from the last mode
-	/// picked in this session.
+	/// A bet race runs by the quick race rules, whose placing decides the bet. Bet mode sets no
+	/// nextLevel, so it keeps the value from the last mode picked in this session.
 	/// </summary>
 	public void BetMode()
 	{
 		PlayerPrefs.SetInt("BetMode" , 1);
+		modeSelection = "QuickRace";
 		Menu.SetActive(false);
 		menuObj.SetActive(false);
 		DogTiger.SetActive(true);
@@ -187,6 +188,7 @@ public class LevelSelection_Scriptupdate : MonoBehaviour
 	public void HurdleMode()
 	{
 		PlayerPrefs.SetInt("HurdleMode" , 1);
+		modeSelection = "HurdleGamePlay";
 		loadedLevelName = "HurdleGamePlay";
 		HurdleMode_Event();
 

@@ -50,6 +50,6 @@ public class RabbitAnimator : MonoBehaviour {
 	}
 
 	void TurnOnCanvas() {
-		
+		canvas.SetActive(true);
 	}
 }

@@ -17,7 +17,10 @@ public class Session
     public readonly StringWriter Output = new StringWriter();
     readonly Shell shell;
 
-    public Session(params string[] prefs)
+    public Session(params string[] prefs) : this(1, prefs) { }
+
+    /// <summary>The seed makes the game's random draws (laps, odds) repeat from run to run.</summary>
+    public Session(int seed, params string[] prefs)
     {
         foreach (Type type in typeof(GuiController).Assembly.GetTypes().Where(t => t.Namespace == null && !t.Name.Contains("<")))
         {
@@ -30,7 +33,7 @@ public class Session
                 type.TypeInitializer.Invoke(null, null);
             }
         }
-        UnityEngine.Random.InitState(1);
+        UnityEngine.Random.InitState(seed);
         shell = new Shell(Output);
         foreach (string pref in prefs)
         {
@@ -48,7 +51,26 @@ public class Session
         return this;
     }
 
+    /// <summary>From the menu: the mode, the dog shown first, Play, then to the start signal.</summary>
+    public Session Race(string mode)
+    {
+        return Do("click Play", "click " + mode, "click Play", "wait 7.5");
+    }
+
+    /// <summary>Holds the screen until a result panel shows, a minute at most.</summary>
+    public Session HoldToTheEnd()
+    {
+        Do("hold");
+        for (int i = 0; i < 60 && !Find("GameOver").activeInHierarchy && !Find("MissionComplete").activeInHierarchy; i++)
+        {
+            Do("wait 1");
+        }
+        return Do("release");
+    }
+
     public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+
+    public static T Get<T>(string name) { return Find(name).GetComponent<T>(); }
 
     /// <summary>The active object of that name, else the first one.</summary>
     public static GameObject Find(string name)
