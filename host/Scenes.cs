@@ -13,7 +13,7 @@ public static class Scenes
         Engine.AddScene("Loading", LoadingScene);
         Engine.AddScene("GamePlay 3", () => RaceScene.Build(false));
         Engine.AddScene("HurdleGamePlay", () => RaceScene.Build(true));
-        Engine.AddScene("Training Session", () => NotBuilt("Training Session"));
+        Engine.AddScene("Training Session", TrainingScene.Build);
     }
 
     /// <summary>Scene 1: shows an interstitial once one is ready and loads the chosen level.</summary>
@@ -21,10 +21,5 @@ public static class Scenes
     {
         Obj("Loading").AddComponent<Loading>();
         Label("LoadingText", Ui("Canvas", null), "Loading...");
-    }
-
-    static void NotBuilt(string name)
-    {
-        Debug.Log("Scene " + name + " is not built yet.");
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Collections;
 /// <summary>
 /// Dog controller for the course. An up or down swipe, Left Shift, or GuiController.dog_jump each
 /// plays the jump and sets DistanceFinder.jump.
@@ -101,4 +102,17 @@ public class Example : MonoBehaviour
 			GuiController.dog_jump = false;
         }
     }
+
+	/// <summary>
+	/// Waits for the jump clip to end, then runs again under the same condition as Update.
+	/// </summary>
+	IEnumerator waitToChangeAnim()
+	{
+		while (myTransform.GetComponent<Animation>().IsPlaying("Jump Low")) {
+			yield return null;
+		}
+		if (Start_timer.padle_anim && !GuiController.dog_jump) {
+			myTransform.GetComponent<Animation>().Play ("run");
+		}
+	}
 }

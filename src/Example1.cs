@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Collections;
 /// <summary>
 /// Variant without the course. Up, down and right swipes all play the "jump" clip at normal speed,
 /// and nothing here sets DistanceFinder.jump.
@@ -70,4 +71,14 @@ public class Example1 : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Waits for the jump clip to end, then runs again, as Update does.
+	/// </summary>
+	IEnumerator waitToChangeAnim()
+	{
+		while (myTransform.GetComponent<Animation>().IsPlaying("jump")) {
+			yield return null;
+		}
+		myTransform.GetComponent<Animation>().Play ("run");
+	}
 }

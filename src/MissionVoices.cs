@@ -3,6 +3,8 @@ using UnityEngine;
 public class MissionVoices : MonoBehaviour {
 
 	public AudioClip l1_Audio;
+	public AudioClip l7_Audio;
+	public AudioClip l8_Audio;
 	public GameObject censor,policeLevel01;
 	
 	/// <summary>
@@ -48,6 +50,18 @@ public class MissionVoices : MonoBehaviour {
 			Invoke ("LevelEight", 2);
 		}
 		
+	}
+
+	void LevelOne () {
+		GetComponent<AudioSource> ().PlayOneShot (l1_Audio);
+	}
+
+	void LevelSeven () {
+		GetComponent<AudioSource> ().PlayOneShot (l7_Audio);
+	}
+
+	void LevelEight () {
+		GetComponent<AudioSource> ().PlayOneShot (l8_Audio);
 	}
 
 }

@@ -20,7 +20,12 @@ public class Session
     public Session(params string[] prefs) : this(1, prefs) { }
 
     /// <summary>The seed makes the game's random draws (laps, odds) repeat from run to run.</summary>
-    public Session(int seed, params string[] prefs)
+    public Session(int seed, params string[] prefs) : this(seed, null, prefs) { }
+
+    /// <summary>A test's own small scene instead of the game's first one.</summary>
+    public Session(Action scene, params string[] prefs) : this(1, scene, prefs) { }
+
+    Session(int seed, Action scene, string[] prefs)
     {
         foreach (Type type in typeof(GuiController).Assembly.GetTypes().Where(t => t.Namespace == null && !t.Name.Contains("<")))
         {
@@ -39,7 +44,14 @@ public class Session
         {
             PlayerPrefs.SetInt(pref.Split('=')[0], int.Parse(pref.Split('=')[1]));
         }
-        shell.Start();
+        if (scene == null)
+        {
+            shell.Start();
+            return;
+        }
+        Engine.AddScene("Test", scene);
+        Application.LoadLevel("Test");
+        Engine.Frame();
     }
 
     public Session Do(params string[] commands)
