@@ -682,10 +682,7 @@ namespace UnityEngine
         internal static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-            bool wasBuilding = building;
-            building = true;
             GameObject copy = Copy(original, null, map);
-            building = wasBuilding;
             copy.name = original.name + "(Clone)";
             foreach (Component c in map.Values.OfType<Component>())
             {
@@ -826,8 +823,7 @@ namespace UnityEngine
         Began,
         Moved,
         Stationary,
-        Ended,
-        Canceled
+        Ended
     }
 
     public struct Touch
@@ -842,14 +838,7 @@ namespace UnityEngine
     {
         None,
         Escape,
-        Space,
-        Return,
         LeftShift,
-        RightShift,
-        LeftArrow,
-        RightArrow,
-        UpArrow,
-        DownArrow,
         Mouse0
     }
 
@@ -958,10 +947,7 @@ namespace UnityEngine
         }
     }
 
-    public class AsyncOperation
-    {
-        public bool isDone;
-    }
+    public class AsyncOperation { }
 
     public static class Application
     {
@@ -985,8 +971,6 @@ namespace UnityEngine
 
     public enum ScreenOrientation
     {
-        Portrait,
-        LandscapeLeft,
         AutoRotation
     }
 

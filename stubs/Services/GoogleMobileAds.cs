@@ -1,44 +1,26 @@
 // Stand-in for the Google Mobile Ads plugin's classes the project lacks, over a stand-in ad network that fills every request.
 using System;
-using System.Collections.Generic;
 using GoogleMobileAds.Api;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
+    /// <summary>The stand-in network fills every request, test device or not.</summary>
     public class AdRequest
     {
         public const string TestDeviceSimulator = "SIMULATOR";
 
-        public readonly List<string> TestDevices;
-
-        AdRequest(List<string> testDevices) { TestDevices = testDevices; }
-
         public class Builder
         {
-            readonly List<string> testDevices = new List<string>();
+            public Builder AddTestDevice(string deviceId) { return this; }
 
-            public Builder AddTestDevice(string deviceId)
-            {
-                testDevices.Add(deviceId);
-                return this;
-            }
-
-            public AdRequest Build() { return new AdRequest(testDevices); }
+            public AdRequest Build() { return new AdRequest(); }
         }
     }
 
     public class AdSize
     {
-        public static readonly AdSize Banner = new AdSize(320, 50);
-
-        public readonly int Width, Height;
-
-        public AdSize(int width, int height)
-        {
-            Width = width;
-            Height = height;
-        }
+        public static readonly AdSize Banner = new AdSize();
     }
 
     public class AdFailedToLoadEventArgs : EventArgs
