@@ -251,25 +251,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The old scene's objects are disabled and destroyed; pending calls go with them.</summary>
         static void Unload()
         {
-            GameObject[] all = objects.ToArray();
-            foreach (GameObject go in all)
+            foreach (GameObject root in objects.Where(o => o.transform.parent == null).ToArray())
             {
-                foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().Where(m => m.live).ToArray())
-                {
-                    mb.live = false;
-                    Send(mb, "OnDisable");
-                }
-            }
-            foreach (GameObject go in all)
-            {
-                foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().Where(m => m.awoken).ToArray())
-                {
-                    Send(mb, "OnDestroy");
-                }
-                go.destroyed = true;
-                go.components.ForEach(c => c.destroyed = true);
+                DestroyNow(root);
             }
             objects.Clear();
             invokes.Clear();
