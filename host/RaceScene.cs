@@ -11,9 +11,9 @@ using static Make;
 /// </summary>
 public static class RaceScene
 {
-    /// <summary>A player dog covers 50/60 of its speed a second, one more quarter while held;
-    /// the rivals cover their speed a second.</summary>
-    const float PlayerSpeed = 0.06f;
+    /// <summary>A player dog covers its speed a second, up to half as much again while held; the
+    /// rivals cover theirs.</summary>
+    const float PlayerSpeed = 0.05f;
 
     public static void Build(bool hurdles)
     {

@@ -32,13 +32,13 @@ public class CarControlScript : MonoBehaviour {
 			transform.Translate(counter, -touchDeltaPosition.y * speed, 0);
 			
 			// counter grows by speed times frame time while the touch is held and shrinks
-			// otherwise, with no lower limit.
+			// otherwise, down to 0.
 			counter = counter + (speed * Time.deltaTime);
 		}
 		else
 		{
 			
-			counter = counter - (speed * Time.deltaTime);
+			counter = Mathf.Max(0, counter - (speed * Time.deltaTime));
 			
 		}
 		

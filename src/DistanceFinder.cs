@@ -97,8 +97,8 @@ public class DistanceFinder : MonoBehaviour
 			else 
 		        {
 				  GetComponent<Animation>().Play("Idled");
-				  // WaitNumber changes number only after its 3-second delay, so until then this
-				  // branch runs again every frame.
+				  // WaitNumber changes number only after its 3-second delay. This branch runs again
+				  // every frame until then, and a jump taken meanwhile still goes straight on.
 				  StartCoroutine(WaitNumber(2, 3));
 		        }
 
@@ -362,9 +362,10 @@ public class DistanceFinder : MonoBehaviour
 				{
 					GameObject.Find("trainingcompleted").GetComponent<RectTransform>().localScale = new Vector2(1,1);
 				}
-				// Hides the banner two seconds later. This branch runs every frame while the dog
-				// rests at target11.
+				// Hides the banner two seconds later. Moving number past the last step runs this
+				// branch once.
 				Invoke("Rescale", 2f);
+				number = 12;
 			}
 		}
 		// Refreshed every frame so the counter follows coins added by SpawnCoiner.
@@ -385,18 +386,31 @@ public class DistanceFinder : MonoBehaviour
 		GetComponent<Animation>().Play("run");
 	}
 
+	bool waiting;
+
 	/// <summary>
-	/// Holds the current step for sec seconds with the jump button disabled, then moves to num and
-	/// enables the button again.
+	/// Holds the current step for sec seconds with the jump button disabled, then moves to num,
+	/// unless a jump has moved the dog on meanwhile, and enables the button again. Only one wait
+	/// runs at a time, so the calls on later frames at the same waypoint do nothing.
 	/// </summary>
 	IEnumerator WaitNumber (int num, float sec)
 	{
+		if(waiting)
+		{
+			yield break;
+		}
+		waiting = true;
+		int step = number;
 		if(GameObject.Find("JumpButton") )
 		{
 			GameObject.Find("JumpButton").GetComponent<Button>().interactable = false;
 		}
 		yield return new WaitForSeconds (sec);
-		number = num;
+		waiting = false;
+		if(number == step)
+		{
+			number = num;
+		}
 		GetComponent<Animation>().Play("run");
 		if(GameObject.Find("JumpButton") )
 		{
@@ -404,12 +418,13 @@ public class DistanceFinder : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Arms a jump for 2 seconds. If the dog does not reach an odd waypoint in that time, JumpFalse
-	/// clears it and the request is lost.
+	/// Arms a jump for 2 seconds from the last press. If the dog does not reach an odd waypoint in
+	/// that time, JumpFalse clears it and the request is lost.
 	/// </summary>
 	public void JUMP()
 	{
 		jump = true;
+		CancelInvoke ("JumpFalse");
 		Invoke ("JumpFalse", 2f);
 	}
 	void JumpFalse()
@@ -433,7 +448,10 @@ public class DistanceFinder : MonoBehaviour
 	}
 	void Rescale ()
 	{
-		GameObject.Find("trainingcompleted").GetComponent<RectTransform>().localScale = new Vector2(0,0);
+		if(GameObject.Find("trainingcompleted") )
+		{
+			GameObject.Find("trainingcompleted").GetComponent<RectTransform>().localScale = new Vector2(0,0);
+		}
 	}
 
 }

@@ -32,10 +32,10 @@ public class DragExample : MonoBehaviour
 	    switch (type)
 	    {
 	        case EasyGesture.Gesture.DragUp:
-	            transform.Translate(Vector3.down * speed * Time.deltaTime);
+	            transform.Translate(Vector3.up * speed * Time.deltaTime);
 	            break;
             case EasyGesture.Gesture.DragDown:
-                transform.Translate(Vector3.up * speed * Time.deltaTime);
+                transform.Translate(Vector3.down * speed * Time.deltaTime);
                 break;
             case EasyGesture.Gesture.DragLeft:
                 transform.Translate(Vector3.left * speed * Time.deltaTime);

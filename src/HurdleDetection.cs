@@ -7,6 +7,7 @@ public class HurdleDetection : MonoBehaviour {
 	/// Shared speed factor, 1 for normal and 0.25 for two seconds after a hurdle hit.
 	/// </summary>
 	public static float num;
+	static int hits;
 	// Use this for initialization
 
 	void Start () {
@@ -29,12 +30,16 @@ public class HurdleDetection : MonoBehaviour {
 	
 	IEnumerator Speed()
 	{
-		// Each hit takes 5 off the counter, and overlapping hits restore num when the first
-		// coroutine ends.
+		// Each hit takes 5 off the counter. Overlapping hits restore num only when the last
+		// one's two seconds end.
 		PlayerAnimator.counter -= 5;
 		num = 0.25f;
+		int hit = ++hits;
 		yield return new WaitForSeconds (2);
-		num = 1;
+		if(hit == hits)
+		{
+			num = 1;
+		}
 	}
 	
 	

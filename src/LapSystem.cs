@@ -68,15 +68,11 @@ public class LapSystem : MonoBehaviour
 				}
 				if (PlayerPrefs.GetInt ("round") == 5 && Knockout_Dogs.Counter >= 1) {
 					GuiController.gameOver = true;
-					MainMenu_Script.achievement = "achievement_tournamentfinal_winner"; 
-					if (GameObject.Find ("sdb")) {
-						GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().unlockAchievement (MainMenu_Script.achievement);
-						GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().showAchievements ();
-					}
 				}
 			} else {
 				GuiController.missionComplete = true;
-				MainMenu_Script.achievement = "achievement_tournamentwinner";
+				// Winning round 5, the final, is the final winner's achievement.
+				MainMenu_Script.achievement = PlayerPrefs.GetInt ("round") == 5 ? "achievement_tournamentfinal_winner" : "achievement_tournamentwinner";
 				if (GameObject.Find ("sdb")) {
 					GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().unlockAchievement (MainMenu_Script.achievement);
 					GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().showAchievements ();
@@ -130,7 +126,8 @@ public class LapSystem : MonoBehaviour
 						win = true;
 					}
 					MainMenu_Script.achievement = "achievement_singlerace_winner";
-					if (GameObject.Find ("sdb")) {
+					// Only first place earns it, as with the gold trophy in MissionComplete.
+					if ((PlayerDogActive.dogposition == 1 || PlayerDogActive.dogposition == 7) && GameObject.Find ("sdb")) {
 						GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().unlockAchievement (MainMenu_Script.achievement);
 						GameObject.Find ("sdb").GetComponent<SampleSdkboxPlayScript> ().showAchievements ();
 					}

@@ -25,9 +25,8 @@ public class MainMenu_Script : MonoBehaviour
 			GameObject.Find("Characters").transform.localScale  = new Vector3(1,1,1);
 		}
 
-		// GameObject.Find must return a "banner" object here, otherwise this throws before the
-		// component check runs.
-		if(GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>())
+		// With no active "banner" object there is no interstitial to request.
+		if(GameObject.Find("banner") && GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>())
 		{
 			GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>().RequestInterstitial();
 		}
@@ -97,7 +96,7 @@ public class MainMenu_Script : MonoBehaviour
 
 	void ShowChartboos()
 	{
-		if(GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>())
+		if(GameObject.Find("banner") && GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>())
 		{
 			GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
 		}

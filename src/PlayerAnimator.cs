@@ -100,15 +100,15 @@ public class PlayerAnimator : MonoBehaviour {
 				
 					// While held, progress per second is (speed + speedAdded) times the hurdle
 					// multiplier. For example, 1 + 0.02 gives 1.02 spline units per second with
-					// num at 1.
-					passedTime += Time.smoothDeltaTime * (speed + speedAdded) * HurdleDetection.num;
+					// num at 1. Inside FixedUpdate deltaTime is the fixed step.
+					passedTime += Time.deltaTime * (speed + speedAdded) * HurdleDetection.num;
 				
 			} else {
 			
 				SpeedBool = true;
 				
 
-				passedTime += Time.smoothDeltaTime * speed * HurdleDetection.num;
+				passedTime += Time.deltaTime * speed * HurdleDetection.num;
 
 
 			}
@@ -120,7 +120,7 @@ public class PlayerAnimator : MonoBehaviour {
 					// timeGame drains at twice the hurdle-scaled rate while held and refills at
 					// the same rate when released, so it acts like a stamina meter between roughly
 					// 0 and 5.
-					timeGame -= Time.smoothDeltaTime * 2 * HurdleDetection.num;
+					timeGame -= Time.deltaTime * 2 * HurdleDetection.num;
 
 
 				
@@ -170,7 +170,7 @@ public class PlayerAnimator : MonoBehaviour {
 				// Refilling stops once timeGame passes 5. Above 2 no branch changes speedAdded, so
 				// the held bonus stays at whatever value was last set.
 				if (timeGame <= 5) {
-					timeGame += Time.smoothDeltaTime * 2 * HurdleDetection.num;
+					timeGame += Time.deltaTime * 2 * HurdleDetection.num;
 
 				
 					// The first check is overridden by the next one whenever timeGame is at or

@@ -402,7 +402,7 @@ public class PlayerSelection_Script : MonoBehaviour {
 				inventory.SetActive(false);
 
 				if (GameObject.Find ("Characters")) {
-					GameObject.Find ("Characters").transform.localScale = new Vector3 (0f, 0f, 0f);
+					GameObject.Find ("Characters").transform.localScale = new Vector3 (1f, 1f, 1f);
 				}
 
 
@@ -867,7 +867,7 @@ public class PlayerSelection_Script : MonoBehaviour {
 			inventory.SetActive(false);
 
 			if (GameObject.Find ("Characters")) {
-				GameObject.Find ("Characters").transform.localScale = new Vector3 (0f, 0f, 0f);
+				GameObject.Find ("Characters").transform.localScale = new Vector3 (1f, 1f, 1f);
 			}
 
 

@@ -20,12 +20,11 @@ public class TouchButtonlogic : MonoBehaviour {
 			if (timeGame >= 0) {
 				// Falls at twice real time, so from 3.0 it reaches 0.7 in about 1.15 seconds.
 				timeGame -= Time.smoothDeltaTime*2;
+				// At 0.5 or below the runner stops; above 3.0 speed keeps its last value.
 				if(timeGame <= 0.5f){
 					speed = 0;
 				}
-				// This check overrides the zero above, so speed never drops below 4 while
-				// updating; above 3.0 speed keeps its last value.
-				if (timeGame <= 0.7f) {
+				else if (timeGame <= 0.7f) {
 					speed = 4;
 
 				}else if(timeGame <= 1.0f){

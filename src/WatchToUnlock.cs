@@ -57,8 +57,7 @@ public class WatchToUnlock : MonoBehaviour
     public static bool vests;
 
     /// <summary>
-    /// The toggle object is used to check the player's toggle input when player wear
-    /// glasses, shoes or vest.
+    /// Reset at start. The glasses, shoes and vests flags above hold each item's toggle.
     /// </summary>
     public static bool toogle;
 
@@ -337,7 +336,7 @@ public class WatchToUnlock : MonoBehaviour
                     GameObject.Find("Glasses").GetComponent<Button>().interactable = true;
                 }
                 // Lock1 = 1 is what Update checks on later frames. Glasses = 1 matches the value
-                // Glasses() writes when the shared toggle ends true.
+                // Glasses() writes when its toggle ends true.
                 PlayerPrefs.SetInt("Lock1", 1);
                 PlayerPrefs.SetInt("Glasses", 1);
                 if (GameObject.Find(str).GetComponent<RectTransform>())
@@ -433,8 +432,8 @@ public class WatchToUnlock : MonoBehaviour
     }
     /// <summary>
     /// Bydefault both the glasses, shoes and vests Booleans will get false.
-    /// But when the player clicks on the toggle then the value of toggle
-    /// Boolean will be set to true. According to the toggle the Player can get to know
+    /// But when the player clicks on an item then the value of its
+    /// Boolean will be set to true. According to it the Player can get to know
     /// whether the inventory button has been pressed or not.
     /// </summary>
     public void Shoes()///Shoes function.
@@ -442,11 +441,10 @@ public class WatchToUnlock : MonoBehaviour
         // str now holds an item name, so an ad finished after this pays 100 coins and unlocks
         // nothing.
         str = "Shoes";///The value of str will be set to Shoes.
-        // One flag is shared by Shoes, Glasses and Waist. Starting from false, pressing Shoes
-        // stores Shoes = 1. Pressing Glasses next flips the same flag back to false and stores
-        // Glasses = 2.
-        toogle = !toogle;///set the toggle Boolean to opposite.
-        if (!toogle)///if it is false.
+        // Each item has its own flag, so a press wears it (1) and the next press of the same item
+        // takes it off (2), whatever was pressed in between.
+        shoes = !shoes;///set the shoes Boolean to opposite.
+        if (!shoes)///if it is false.
         {
             PlayerPrefs.SetInt("Shoes", 2);///The value of PlayerPref "Shoes" will be set to 2.
         }
@@ -472,8 +470,8 @@ public class WatchToUnlock : MonoBehaviour
     public void Glasses()///Glasses function.
     {
         str = "Glasses";///The value of str will be set to Glasses.
-        toogle = !toogle;///set the toggle Boolean to opposite.
-        if (!toogle)///if it is false.
+        glasses = !glasses;///set the glasses Boolean to opposite.
+        if (!glasses)///if it is false.
         {
             PlayerPrefs.SetInt("Glasses", 2);///The value of PlayerPref "Glasses" will be set to 2.
         }
@@ -497,8 +495,8 @@ public class WatchToUnlock : MonoBehaviour
     public void Waist()///Waist function.
     {
         str = "Waist";///The value of str will be set to Waist.
-        toogle = !toogle;///set the toggle Boolean to opposite.
-        if (!toogle)///if it is false.
+        vests = !vests;///set the vests Boolean to opposite.
+        if (!vests)///if it is false.
         {
             PlayerPrefs.SetInt("Waist", 2);///The value of PlayerPref "Waist" will be set to 2.
         }
@@ -623,7 +621,9 @@ public class WatchToUnlock : MonoBehaviour
     public void Claim()///Claim function.
     {
         // Invoke looks the method up by its name string, so renaming BonusCoins stops the bonus
-        // from being paid without any compile error.
+        // from being paid without any compile error. A tap before it runs restarts the wait
+        // instead of paying twice.
+        CancelInvoke("BonusCoins");
         Invoke("BonusCoins", 2);///After 2 seconds it will call the BonusCoins funtion.
         if (GameObject.Find("coin"))///If the GameObject is found.
         {

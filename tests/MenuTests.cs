@@ -210,12 +210,15 @@ public class MenuTests
     [Fact]
     public void M9_OutfitIsUnlockedChosenAndTheRaceStartsThroughTheLoadingPanel()
     {
-        Session s = new Session("Entry=2").Do("click Play", "click QuickRace", "click Outfit", "click Lock1");
+        Session s = new Session("Entry=2", "Lock3=1").Do("click Play", "click QuickRace", "click Outfit", "click Lock1");
         Assert.Contains("Goggles", Text("InventoryDetails"));
         s.Do("click Yes", "wait 0.1");
         Assert.Equal(1, Pref("Lock1"));
         Assert.Equal(100, Pref("TotalCoins"));
-        s.Do("click Glasses", "click GlassesColor2", "click GlassesColor2", "click shader3", "click Watch", "wait 0.1");
+        s.Do("click Shoes", "click Glasses");
+        Assert.Equal(1, Pref("Shoes"));
+        Assert.Equal(1, Pref("Glasses"));
+        s.Do("click GlassesColor2", "click GlassesColor2", "click shader3", "click Watch", "wait 0.1");
         Assert.Equal(1, Pref("Glasses"));
         Assert.Equal(2, Pref("GlassesColor"));
         Assert.Equal(1, Pref("Shader3"));

@@ -222,9 +222,9 @@ public class PieceTests
     {
         Session s = new Session(() => Obj("Car").AddComponent<Rigidbody>().gameObject.AddComponent<CarControlScript>()).Do("wait 1");
         Assert.Equal(20, Find("Car").transform.position.z, 0);
-        Assert.Equal(-20, Get<CarControlScript>("Car").counter, 0);
+        Assert.Equal(0, Get<CarControlScript>("Car").counter);
         s.Do("hold", "wait 1");
-        Assert.InRange(Get<CarControlScript>("Car").counter, -1, 1);
+        Assert.Equal(20, Get<CarControlScript>("Car").counter, 0);
     }
 
     [Fact]

@@ -50,10 +50,13 @@ public class RaceTests
         Assert.True(Find("Gauge6").activeSelf);
         Assert.False(Find("Gauge11").activeSelf);
         Assert.Equal(1, Get<Image>("runfaster").color.a);
+        float passed = dog.passedTime;
+        s.Do("wait 1");
+        Assert.Equal(passed + dog.speed, dog.passedTime, 3);
         s.Do("click SpeedButtonDown", "wait 2");
         Assert.Equal(12, TouchButtonlogic.speed);
         s.Do("click SpeedButtonUp", "wait 3");
-        Assert.Equal(4, TouchButtonlogic.speed);
+        Assert.Equal(0, TouchButtonlogic.speed);
         s.NoErrors();
     }
 
@@ -250,6 +253,12 @@ public class RaceTests
         Assert.True(Find("GameOver").activeSelf);
         Assert.Equal(4, Pref("round"));
         s.NoErrors();
+        new Session("Entry=2", "round=5").Do("click Play", "click Tournament", "click Final", "click Play", "wait 25");
+        Assert.True(Find("GameOver").activeSelf);
+        Assert.False(Logged("Achievement unlocked: achievement_tournamentfinal_winner"));
+        new Session("Entry=2", "round=5").Do("click Play", "click Tournament", "click Final", "click Play", "wait 7.5").HoldToTheEnd();
+        Assert.True(Find("MissionComplete").activeSelf);
+        Assert.True(Logged("Achievement unlocked: achievement_tournamentfinal_winner"));
     }
 
     [Fact]

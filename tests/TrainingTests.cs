@@ -52,6 +52,7 @@ public class TrainingTests
     {
         Session s = Course();
         Near(s, "target1", 2);
+        Find("target2").transform.position = Find("target1").transform.position + new Vector3(0, 0, 6);
         s.Do("wait 0.1");
         Assert.True(Get<Animation>("Dog").IsPlaying("Idled"));
         Assert.False(Get<Button>("JumpButton").interactable);
@@ -59,6 +60,22 @@ public class TrainingTests
         Assert.True(Get<Button>("JumpButton").interactable);
         Near(s, "target2", 2);
         Assert.Equal(0, Pref("TrainingCoin"));
+        s.Do("wait 0.1");
+        Assert.False(Get<Button>("JumpButton").interactable);
+        s.Do("wait 3.5");
+        Assert.True((Find("Dog").transform.position - Find("target2").transform.position).magnitude > 40);
+    }
+
+    [Fact]
+    public void AJumpWhileTheDogWaitsGoesStraightOnToTheNextObstacle()
+    {
+        Session s = Course();
+        Near(s, "target1", 2);
+        s.Do("wait 0.5", "key LeftShift");
+        float start = Time.time;
+        Near(s, "target3", 2);
+        Assert.InRange(Time.time - start, 0, 5);
+        Assert.Equal(1, Pref("TrainingCoin"));
     }
 
     [Fact]
