@@ -15,6 +15,7 @@ public class DistanceFinder : MonoBehaviour
 	int speed;
 	[SerializeField]
 	float distance;
+	bool waiting;
 
 	[SerializeField]
 	public Transform target1;
@@ -385,8 +386,6 @@ public class DistanceFinder : MonoBehaviour
 		yield return new WaitForSeconds (sec);
 		GetComponent<Animation>().Play("run");
 	}
-
-	bool waiting;
 
 	/// <summary>
 	/// Holds the current step for sec seconds with the jump button disabled, then moves to num,
